@@ -1,0 +1,9 @@
+namespace Lanvitec.Core.Configuration
+{
+    /// <summary>
+    /// Contains classes used to retrieve config settings.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

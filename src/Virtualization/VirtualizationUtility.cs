@@ -1,0 +1,64 @@
+using System;
+using Microsoft.Win32;
+
+namespace Lanvitec.Core.Virtualization
+{
+    public static class VirtualizationUtility
+    {
+        /// <summary>
+        ///   Gets a value representing whether this is a Virtual Machine or not.
+        /// </summary>
+        /// <returns>
+        ///   <c>true</c> if this is a Virtual Machine; otherwise, <c>false</c>.
+        /// </returns>
+        public static Boolean IsVirtualMachine
+        {
+            // Every read reruns all checks, including two WMI queries, and nothing is cached.
+            get
+            {
+                // Any WMI failure is swallowed so that the remaining checks still run.
+                try
+                {
+                    var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard");
+                    foreach (var baseboard in searcher.Get())
+                    {
+                        // A board whose manufacturer is Microsoft Corporation, in any letter case,
+                        // counts as a virtual machine.
+                        if (baseboard["Manufacturer"] != null)
+                            if (string.Compare(baseboard["Manufacturer"] as string, "Microsoft Corporation", StringComparison.OrdinalIgnoreCase) == 0)
+                                return true;
+                    }
+                }
+                catch { }
+
+                //look for VMware driver
+                if (System.IO.File.Exists(@"C:\Windows\System32\Drivers\vmx_svga.sys"))
+                    return true;
+
+                // As a last check, a running process named like one of these VMware tools also
+                // counts, with names matched ignoring case.
+                try
+                {
+                    var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_Process");
+                    foreach (var process in searcher.Get())
+                    {
+                        if (process["Name"] != null)
+                        {
+                            var pn = process["Name"] as string;
+                            if (string.Compare(pn, "VMwareTray.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                return true;
+                            if (string.Compare(pn, "VMwareUser.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                return true;
+                            if (string.Compare(pn, "VMwareService.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                return true;
+                        }
+                    }
+                }
+                catch { }
+
+                //no evidence of virtualization found
+                return false;
+            }
+        }
+    }
+}
