@@ -64,7 +64,7 @@ namespace Lanvitec.Core.Threading
         {
             // Puts the view into its waiting state. Only the completion handler added by
             // WhenFinished takes it out again.
-            _view.SetWait(false);
+            _view.SetWait(true);
             // Process must come before WhenFinished and Run, which both use the worker created
             // here.
             _worker = new BackgroundWorker();
@@ -112,7 +112,7 @@ namespace Lanvitec.Core.Threading
                                     try
                                     {
                                         
-                                        _view.SetWait(true);
+                                        _view.SetWait(false);
                                     }
                                     catch (Exception){}
                                 }

@@ -174,9 +174,9 @@ namespace Lanvitec.Core.Extensions.IListGenericExtensions
             // list.
             if (value.Count > 1 && (positions % positionsInList) != 0)
             {
-                // Shifting left by p equals shifting the other way by Count - p, so the left case
-                // is converted. Example: length 5, left 2 becomes a shift of 3.
-                if (directionFlag == true)
+                // Shifting right by p equals shifting left by Count - p, so the right case is
+                // converted. Example: length 5, right 2 becomes a left shift of 3.
+                if (directionFlag == false)
                     positions = (value.Count - positions);
 
                 // The number of independent rotation cycles equals the greatest common divisor of
