@@ -43,6 +43,30 @@ namespace Lanvitec.Core.Tests
         }
 
         [Fact]
+        public void RotateMovesItemsLeftOrRight()
+        {
+            var left = new[] { 1, 2, 3, 4, 5 };
+            var right = new[] { 1, 2, 3, 4, 5 };
+
+            left.Rotate(2, true);
+            right.Rotate(2, false);
+
+            Assert.Equal(new[] { 3, 4, 5, 1, 2 }, left);
+            Assert.Equal(new[] { 4, 5, 1, 2, 3 }, right);
+        }
+
+        [Fact]
+        public void RotateRejectsAShiftOutOfRange()
+        {
+            var items = new[] { 1, 2, 3 };
+
+            Assert.Throws<ArgumentException>(() => items.Rotate(0, true));
+            Assert.Throws<ArgumentException>(() => items.Rotate(4, false));
+            items.Rotate(3, true);
+            Assert.Equal(new[] { 1, 2, 3 }, items);
+        }
+
+        [Fact]
         public void ShuffleKeepsTheSameItems()
         {
             var items = Enumerable.Range(1, 50).ToList();
