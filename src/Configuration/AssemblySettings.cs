@@ -97,7 +97,8 @@ namespace Lanvitec.Core.Configuration
                 XmlDocument doc = new XmlDocument();
                 // A document containing a DTD throws here and ends up in the empty catch, so the
                 // result is null.
-                doc.Load(new XmlTextReader(configAddress) { DtdProcessing = DtdProcessing.Prohibit });
+                using (XmlTextReader reader = new XmlTextReader(configAddress) { DtdProcessing = DtdProcessing.Prohibit })
+                    doc.Load(reader);
 
                 XmlNodeList nodeList = doc.GetElementsByTagName("assemblySettings");
                 foreach (XmlNode node in nodeList)
