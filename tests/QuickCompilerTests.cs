@@ -32,6 +32,59 @@ namespace Lanvitec.Core.Tests
         }
 
         [Fact]
+        public void CSharpSourceCompilesInMemoryAndRuns()
+        {
+            var compiler = new QuickCompiler { GenerateInMemory = true };
+
+            var assembly = compiler.Compile("public static class Adder { public static int Add(int a, int b) { return a + b; } }");
+
+            Assert.Equal(5, Call(assembly, "Adder", "Add", 2, 3));
+        }
+
+        [Fact]
+        public void CSharpErrorsComeBackInOneExceptionWithLineAndColumn()
+        {
+            var compiler = new QuickCompiler();
+
+            var ex = Assert.Throws<QuickCompilerException>(() => compiler.Compile(
+                "public class Broken\n{\n    int Value() { return undeclared; }\n    int Other() { return missing; }\n}\n"));
+
+            Assert.Contains("CS0103, (3,26)", ex.Message);
+            Assert.Contains("CS0103, (4,26)", ex.Message);
+        }
+
+        [Fact]
+        public void ReferencedAssembliesCarryOverToLaterCompiles()
+        {
+            var compiler = new QuickCompiler();
+            const string code = "public static class Doc { public static string Name() { return new System.Xml.XmlDocument().Name; } }";
+
+            Assert.Throws<QuickCompilerException>(() => compiler.Compile(code));
+            compiler.ReferencedAssemblies.Add("System.Xml.dll");
+
+            Assert.Equal("#document", Call(compiler.Compile(code), "Doc", "Name"));
+        }
+
+        [Fact]
+        public void UnknownLanguageThrows()
+        {
+            var compiler = new QuickCompiler((QuickCompilerLanguage)7);
+
+            Assert.Throws<QuickCompilerException>(() => compiler.Compile("class A { }"));
+        }
+
+        [Fact]
+        public void CodeNamespaceCompilesAsCSharpAndBecomesCSharpSource()
+        {
+            var compiler = new QuickCompiler();
+
+            Assert.Equal(42, Call(compiler.Compile(CalculatorNamespace()), "Generated.Calculator", "Twice", 21));
+            string source = compiler.CreateSourceCode(CalculatorNamespace());
+            Assert.Contains("public class Calculator", source);
+            Assert.Contains("public static int Twice(int x)", source);
+        }
+
+        [Fact]
         public void VisualBasicSourceCompilesAndRuns()
         {
             var compiler = new QuickCompiler(QuickCompilerLanguage.VisualBasic);
