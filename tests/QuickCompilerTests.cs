@@ -66,6 +66,18 @@ namespace Lanvitec.Core.Tests
         }
 
         [Fact]
+        public void EachCompileWithoutOutputAssemblyGetsItsOwnAssembly()
+        {
+            var compiler = new QuickCompiler();
+
+            var first = compiler.Compile("public class First { }");
+            var second = compiler.Compile("public class Second { }");
+
+            Assert.NotNull(first.GetType("First"));
+            Assert.NotNull(second.GetType("Second"));
+        }
+
+        [Fact]
         public void UnknownLanguageThrows()
         {
             var compiler = new QuickCompiler((QuickCompilerLanguage)7);

@@ -180,7 +180,7 @@ namespace Lanvitec.Core.CodeDom
             // except _options.
             CodeDomProvider compiler = CreateCompiler(_language);
             // The whole string is compiled as a single source file.
-            CompilerResults results = compiler.CompileAssemblyFromSource(_options, new string[] { code });
+            CompilerResults results = CompileToOwnOutput(() => compiler.CompileAssemblyFromSource(_options, new string[] { code }));
             ThrowIfCompileErrors(results);
 
             // With GenerateInMemory false, the assembly is written to OutputAssembly, or to a
@@ -212,7 +212,7 @@ namespace Lanvitec.Core.CodeDom
         {
             CodeDomProvider compiler = CreateCompiler(_language);
             CompilerResults results =
-                compiler.CompileAssemblyFromDom(_options, new CodeCompileUnit[] { compileUnit });
+                CompileToOwnOutput(() => compiler.CompileAssemblyFromDom(_options, new CodeCompileUnit[] { compileUnit }));
             ThrowIfCompileErrors(results);
 
             return results.CompiledAssembly;
@@ -248,6 +248,23 @@ namespace Lanvitec.Core.CodeDom
                 compiler.GenerateCodeFromCompileUnit(unit, writer, options);
 
                 return code.ToString();
+            }
+        }
+
+        private CompilerResults CompileToOwnOutput(Func<CompilerResults> compile)
+        {
+            // Without a caller-set OutputAssembly, the provider writes the temporary file it picks
+            // into _options.OutputAssembly and _options.TempFiles. Both are put back after every
+            // compile, also one that threw, so that the next compile gets a temporary file of its own.
+            string outputAssembly = _options.OutputAssembly;
+            try
+            {
+                return compile();
+            }
+            finally
+            {
+                _options.OutputAssembly = outputAssembly;
+                _options.TempFiles = new TempFileCollection();
             }
         }
 
