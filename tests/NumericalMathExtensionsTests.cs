@@ -14,6 +14,7 @@ namespace Lanvitec.Core.Tests
             Assert.Equal(5, (-5).Abs());
             Assert.Equal(0, Values.Sum());
             Assert.Equal(10, Values.AbsSum());
+            Assert.Equal(60000, new short[] { 20000, -20000, 20000 }.AbsSum());
             Assert.Equal(38, Values.SumOfSquares());
             Assert.Equal(6.25, 2.5.Squared());
             Assert.Equal(3.0, 9.Sqrt());

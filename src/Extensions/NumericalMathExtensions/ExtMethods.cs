@@ -72,11 +72,11 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// </summary>
         /// <returns>The sum of absoulte values.</returns>
         /// <param name="array">The short integer array to be calculated.</param>
-        public static short AbsSum(this short[] array)
+        public static int AbsSum(this short[] array)
         {
-            short sum = 0;
+            int sum = 0;
 
-            // The compound assignment narrows back to short, so a total above 32767 wraps.
+            // The sum is widened to int, as in Sum, so a total above 32767 does not wrap.
             // Math.Abs throws for short.MinValue.
             foreach (short item in array)
                 sum += item.Abs();
@@ -151,8 +151,8 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="array">The signed byte array to be calculated.</param>
         public static int AbsSum(this sbyte[] array)
         {
-            // The sum is widened to int, so sbyte totals do not wrap the way the short overload
-            // does. Math.Abs throws for sbyte.MinValue.
+            // The sum is widened to int, so sbyte totals do not wrap. Math.Abs throws for
+            // sbyte.MinValue.
             int sum = 0;
 
             foreach (sbyte item in array)
@@ -1799,10 +1799,9 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="array">The array to be considered.</param>
         public static double Mean(this int[] array)
         {
-            // The sum is still added up in int and can wrap before the cast. The cast only makes
-            // the division fractional, so [1, 2] gives 1.5 instead of 1. An empty array gives 0/0,
-            // which is NaN.
-            return (double)array.Sum() / array.Length;
+            // The sum is added up in long, so large values do not wrap. The cast makes the division
+            // fractional, so [1, 2] gives 1.5 instead of 1. An empty array gives 0/0, which is NaN.
+            return (double)Array.ConvertAll(array, item => (long)item).Sum() / array.Length;
         }
 
         /// <summary>
@@ -2257,9 +2256,9 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            // 1 is odd and has no divisor in the loop, so it reaches this line; it is excluded
-            // here rather than before the loop.
-            return value != 1;
+            // 1 and negative odd values have no divisor in the loop, so they reach this line; they
+            // are excluded here rather than before the loop.
+            return value > 1;
         }
 
         /// <summary>
@@ -2281,7 +2280,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1;
         }
 
         /// <summary>
@@ -2291,19 +2290,19 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="value">The number to be considered.</param>
         public static bool IsPrime(this long value)
         {
-            // Same trial division as the int overload. The square root bound is cast to int, so
-            // the loop never tests a divisor above int.MaxValue.
+            // Same trial division as the int overload. The square root bound and the divisor are
+            // long, because the root of a long can exceed int.MaxValue.
             if (value % 2 == 0)
                 return value == 2;
 
-            int sqrt = (int)Math.Sqrt(value);
+            long sqrt = (long)Math.Sqrt(value);
 
-            for (int i = 3; i <= sqrt; i += 2)
+            for (long i = 3; i <= sqrt; i += 2)
             {
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1;
         }
 
         /// <summary>
@@ -2314,7 +2313,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         public static bool IsPrime(this decimal value)
         {
             // Decimal modulo keeps any fractional part. 2.5 % 2 is 0.5, so a fractional value
-            // never takes the even branch.
+            // never takes the even branch; it is excluded at the end.
             if (value % 2 == 0)
                 return value == 2;
 
@@ -2326,7 +2325,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1 && value % 1 == 0;
         }
 
         /// <summary>
@@ -2347,7 +2346,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1 && value % 1 == 0;
         }
 
         /// <summary>
@@ -2368,7 +2367,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1 && value % 1 == 0;
         }
 
         /// <summary>
@@ -2389,7 +2388,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
                 if (value % i == 0)
                     return false;
             }
-            return value != 1;
+            return value > 1;
         }
 
         /// <summary>
@@ -3158,9 +3157,8 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this int value, int totalValue)
         {
-            // Computed in float and then widened, so 1 of 3 gives 33.333332... rather than full
-            // double precision.
-            return value * 100f / totalValue;
+            // Computed in double, so 1 of 3 gives 33.333333333333336 with full double precision.
+            return value * 100d / totalValue;
         }
 
         /// <summary>
@@ -3195,7 +3193,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this short value, short totalValue)
         {
-            return value * 100f / totalValue;
+            return value * 100d / totalValue;
         }
 
         /// <summary>
@@ -3230,7 +3228,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this long value, long totalValue)
         {
-            return value * 100f / totalValue;
+            return value * 100d / totalValue;
         }
 
         /// <summary>
@@ -3298,8 +3296,8 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this float value, float totalValue)
         {
-            // Computed in float and widened afterwards, so the result has float precision.
-            return value * 100f / totalValue;
+            // The float operands are widened and the work is done in double.
+            return value * 100d / totalValue;
         }
 
         /// <summary>
@@ -3368,7 +3366,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this sbyte value, sbyte totalValue)
         {
-            return value * 100f / totalValue;
+            return value * 100d / totalValue;
         }
 
         /// <summary>
@@ -3403,7 +3401,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         /// <param name="totalValue">The reference number.</param>
         public static double PercentageDoubleOf(this byte value, byte totalValue)
         {
-            return value * 100f / totalValue;
+            return value * 100d / totalValue;
         }
         #endregion
     }
