@@ -503,8 +503,9 @@ namespace Lanvitec.Core.Extensions.DoubleExtensions
         /// <returns></returns>
         public static bool IsOdd(this double value)
         {
-            // This is the plain negation of IsEven, so 2.5, infinity and NaN all count as odd.
-            return (value % 2 != 0);
+            // The remainder keeps the sign, so -3 % 2 is -1. A fraction, infinity or NaN leaves no
+            // remainder of one, so 2.5, infinity and NaN are not odd.
+            return (Math.Abs(value % 2) == 1);
         }
 
         #endregion IsOdd Method
