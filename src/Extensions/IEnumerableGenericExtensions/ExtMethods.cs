@@ -111,15 +111,17 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             condition.ThrowIfNull("condition");
 
             var count = 0;
-            var enumerator = source.GetEnumerator();
-            // Stops reading once number matches are found, so an endless source still returns; a
-            // number of zero or less returns true only when it is zero, since the count starts at
-            // 0.
-            while (count < number && enumerator.MoveNext())
+            using (var enumerator = source.GetEnumerator())
             {
-                if (condition(enumerator.Current))
+                // Stops reading once number matches are found, so an endless source still returns;
+                // a number of zero or less returns true only when it is zero, since the count
+                // starts at 0.
+                while (count < number && enumerator.MoveNext())
                 {
-                    count++;
+                    if (condition(enumerator.Current))
+                    {
+                        count++;
+                    }
                 }
             }
 
@@ -131,11 +133,13 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             source.ThrowIfNull("source");
 
             var count = 0;
-            var enumerator = source.GetEnumerator();
-            // Reads at most number items, so a long or endless source is not walked to the end.
-            while (count < number && enumerator.MoveNext())
+            using (var enumerator = source.GetEnumerator())
             {
-                count++;
+                // Reads at most number items, so a long or endless source is not walked to the end.
+                while (count < number && enumerator.MoveNext())
+                {
+                    count++;
+                }
             }
 
             return count == number;
@@ -147,14 +151,16 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             condition.ThrowIfNull("condition");
 
             var count = 0;
-            var enumerator = source.GetEnumerator();
-            // Counting runs to number + 1 so the loop can stop as soon as the limit is exceeded;
-            // for number 2 it stops at the third match without reading the rest.
-            while (count <= number && enumerator.MoveNext())
+            using (var enumerator = source.GetEnumerator())
             {
-                if (condition(enumerator.Current))
+                // Counting runs to number + 1 so the loop can stop as soon as the limit is
+                // exceeded; for number 2 it stops at the third match without reading the rest.
+                while (count <= number && enumerator.MoveNext())
                 {
-                    count++;
+                    if (condition(enumerator.Current))
+                    {
+                        count++;
+                    }
                 }
             }
 
@@ -166,16 +172,18 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             source.ThrowIfNull("source");
 
             var count = 0;
-            var enumerator = source.GetEnumerator();
-            while (count < number && enumerator.MoveNext())
+            using (var enumerator = source.GetEnumerator())
             {
-                count++;
-            }
+                while (count < number && enumerator.MoveNext())
+                {
+                    count++;
+                }
 
-            // The loop stops after at most number items, so the extra MoveNext checks whether
-            // anything is left; for number 3 and five items, three are read and the fourth exists,
-            // so the result is false.
-            return count <= number && !enumerator.MoveNext();
+                // The loop stops after at most number items, so the extra MoveNext checks whether
+                // anything is left; for number 3 and five items, three are read and the fourth
+                // exists, so the result is false.
+                return count <= number && !enumerator.MoveNext();
+            }
         }
 
         public static IEnumerable<T[]> GroupEvery<T>(this IEnumerable<T> enumeration, int count)
@@ -247,16 +255,18 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             source.ThrowIfNull("source");
             combine.ThrowIfNull("combine");
 
-            var enumerator = source.GetEnumerator();
-            // An empty or one-item source yields nothing; n items yield n - 1 pairs, each item
-            // combined with the one before it.
-            if (!enumerator.MoveNext())
-                yield break;
-            var previous = enumerator.Current;
-            while (enumerator.MoveNext())
+            using (var enumerator = source.GetEnumerator())
             {
-                yield return combine(previous, enumerator.Current);
-                previous = enumerator.Current;
+                // An empty or one-item source yields nothing; n items yield n - 1 pairs, each item
+                // combined with the one before it.
+                if (!enumerator.MoveNext())
+                    yield break;
+                var previous = enumerator.Current;
+                while (enumerator.MoveNext())
+                {
+                    yield return combine(previous, enumerator.Current);
+                    previous = enumerator.Current;
+                }
             }
         }
 
@@ -267,12 +277,14 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             source2.ThrowIfNull("source2");
             combine.ThrowIfNull("combine");
 
-            var enumerator1 = source1.GetEnumerator();
-            var enumerator2 = source2.GetEnumerator();
-            // Stops at the shorter source; because source1 is advanced first, one extra item of
-            // source1 is read when source2 runs out.
-            while (enumerator1.MoveNext() && enumerator2.MoveNext())
-                yield return combine(enumerator1.Current, enumerator2.Current);
+            using (var enumerator1 = source1.GetEnumerator())
+            using (var enumerator2 = source2.GetEnumerator())
+            {
+                // Stops at the shorter source; because source1 is advanced first, one extra item of
+                // source1 is read when source2 runs out.
+                while (enumerator1.MoveNext() && enumerator2.MoveNext())
+                    yield return combine(enumerator1.Current, enumerator2.Current);
+            }
         }
 
         public static IEnumerable<T> Cycle<T>(this IEnumerable<T> source, int count)
@@ -281,22 +293,31 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
 
             int i = 0;
             var enumerator = source.GetEnumerator();
-            while (i < count)
+            try
             {
-                // If a whole pass yields nothing the source is empty, so the loop ends instead of
-                // spinning forever.
-                var passStart = i;
-                while (i < count && enumerator.MoveNext())
+                while (i < count)
                 {
-                    yield return enumerator.Current;
-                    i++;
-                }
+                    // If a whole pass yields nothing the source is empty, so the loop ends instead
+                    // of spinning forever.
+                    var passStart = i;
+                    while (i < count && enumerator.MoveNext())
+                    {
+                        yield return enumerator.Current;
+                        i++;
+                    }
 
-                if (i == passStart)
-                    yield break;
-                // Each pass starts a new enumeration, so the source must give the same items every
-                // time it is enumerated; for items a, b and count 5 the output is a, b, a, b, a.
-                enumerator = source.GetEnumerator();
+                    if (i == passStart)
+                        yield break;
+                    // Each pass starts a new enumeration, so the source must give the same items
+                    // every time it is enumerated; for items a, b and count 5 the output is a, b,
+                    // a, b, a. The finished pass's enumerator is disposed first.
+                    enumerator.Dispose();
+                    enumerator = source.GetEnumerator();
+                }
+            }
+            finally
+            {
+                enumerator.Dispose();
             }
         }
 
