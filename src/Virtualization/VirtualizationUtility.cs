@@ -19,14 +19,20 @@ namespace Lanvitec.Core.Virtualization
                 // Any WMI failure is swallowed so that the remaining checks still run.
                 try
                 {
-                    var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard");
-                    foreach (var baseboard in searcher.Get())
+                    using (var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_BaseBoard"))
+                    using (var baseboards = searcher.Get())
                     {
-                        // A board whose manufacturer is Microsoft Corporation, in any letter case,
-                        // counts as a virtual machine.
-                        if (baseboard["Manufacturer"] != null)
-                            if (string.Compare(baseboard["Manufacturer"] as string, "Microsoft Corporation", StringComparison.OrdinalIgnoreCase) == 0)
-                                return true;
+                        foreach (var baseboard in baseboards)
+                        {
+                            using (baseboard)
+                            {
+                                // A board whose manufacturer is Microsoft Corporation, in any letter
+                                // case, counts as a virtual machine.
+                                if (baseboard["Manufacturer"] != null)
+                                    if (string.Compare(baseboard["Manufacturer"] as string, "Microsoft Corporation", StringComparison.OrdinalIgnoreCase) == 0)
+                                        return true;
+                            }
+                        }
                     }
                 }
                 catch { }
@@ -39,18 +45,24 @@ namespace Lanvitec.Core.Virtualization
                 // counts, with names matched ignoring case.
                 try
                 {
-                    var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_Process");
-                    foreach (var process in searcher.Get())
+                    using (var searcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_Process"))
+                    using (var processes = searcher.Get())
                     {
-                        if (process["Name"] != null)
+                        foreach (var process in processes)
                         {
-                            var pn = process["Name"] as string;
-                            if (string.Compare(pn, "VMwareTray.exe", StringComparison.OrdinalIgnoreCase) == 0)
-                                return true;
-                            if (string.Compare(pn, "VMwareUser.exe", StringComparison.OrdinalIgnoreCase) == 0)
-                                return true;
-                            if (string.Compare(pn, "VMwareService.exe", StringComparison.OrdinalIgnoreCase) == 0)
-                                return true;
+                            using (process)
+                            {
+                                if (process["Name"] != null)
+                                {
+                                    var pn = process["Name"] as string;
+                                    if (string.Compare(pn, "VMwareTray.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                        return true;
+                                    if (string.Compare(pn, "VMwareUser.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                        return true;
+                                    if (string.Compare(pn, "VMwareService.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                        return true;
+                                }
+                            }
                         }
                     }
                 }
