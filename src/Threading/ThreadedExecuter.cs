@@ -144,16 +144,16 @@ namespace Lanvitec.Core.Threading
             // handlers are invoked in subscription order.
             if (_finallyDelegate != null)
             {
-                _worker.RunWorkerCompleted += delegate(object a, RunWorkerCompletedEventArgs e)
+                _worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
                         {
                             try
                             {
                                 // Should always get fired, even on operation cancelled or exception.
                                 _finallyDelegate();
                             }
-                            catch (Exception p)
+                            catch (Exception ex)
                             {
-                                _view.HandleException(p);
+                                _view.HandleException(ex);
                             }
                         };
             }

@@ -54,12 +54,12 @@ namespace Lanvitec.Core.Virtualization
                             {
                                 if (process["Name"] != null)
                                 {
-                                    var pn = process["Name"] as string;
-                                    if (string.Compare(pn, "VMwareTray.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                    var processName = process["Name"] as string;
+                                    if (string.Compare(processName, "VMwareTray.exe", StringComparison.OrdinalIgnoreCase) == 0)
                                         return true;
-                                    if (string.Compare(pn, "VMwareUser.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                    if (string.Compare(processName, "VMwareUser.exe", StringComparison.OrdinalIgnoreCase) == 0)
                                         return true;
-                                    if (string.Compare(pn, "VMwareService.exe", StringComparison.OrdinalIgnoreCase) == 0)
+                                    if (string.Compare(processName, "VMwareService.exe", StringComparison.OrdinalIgnoreCase) == 0)
                                         return true;
                                 }
                             }

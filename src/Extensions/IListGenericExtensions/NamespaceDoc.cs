@@ -140,7 +140,7 @@ namespace Lanvitec.Core.Extensions.IListGenericExtensions
         /// <returns>
         /// Integer representing the number of rotation cycles in the collection.
         /// </returns>
-        private static int RotateValues(int first, int second)
+        private static int GreatestCommonDivisor(int first, int second)
         {
             int remainder;
             while (second != 0)
@@ -182,7 +182,7 @@ namespace Lanvitec.Core.Extensions.IListGenericExtensions
                 // The number of independent rotation cycles equals the greatest common divisor of
                 // shift and length. Example: length 6, shift 2 gives 2 cycles of 3 items each;
                 // length 5, shift 2 gives 1 cycle of 5.
-                for (int i = 0; i < RotateValues(positions, positionsInList); ++i)
+                for (int i = 0; i < GreatestCommonDivisor(positions, positionsInList); ++i)
                 {
                     T last = value[i];
 
@@ -253,9 +253,9 @@ namespace Lanvitec.Core.Extensions.IListGenericExtensions
             // indexer.
             if (x != y)
             {
-                T assemblyItem = value[x];
+                T temp = value[x];
                 value[x] = value[y];
-                value[y] = assemblyItem;
+                value[y] = temp;
             }
         }
 

@@ -2723,10 +2723,10 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
             double r = unit * Math.PI;
             // At unit 0.5, cos(pi/2) is 0, so the weight is 0.5 and the result is the midpoint.
             // The ends move more slowly than with linear interpolation.
-            double i = (1 - Math.Cos(r)) * 0.5;
+            double weight = (1 - Math.Cos(r)) * 0.5;
             // Because the weight comes from a cosine, it always stays within 0 to 1. Units beyond
             // 1 fold back instead of extrapolating.
-            return value * (1 - i) + second * i;
+            return value * (1 - weight) + second * weight;
         }
 
         /// <summary>
@@ -2741,8 +2741,8 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
             // Same cosine easing as the double overload, with the cosine taken in double and
             // narrowed.
             float r = unit * (float)Math.PI;
-            float cos = (1f - (float)Math.Cos(r)) * 0.5f;
-            return (float)(value * (1 - cos) + second * cos);
+            float weight = (1f - (float)Math.Cos(r)) * 0.5f;
+            return (float)(value * (1 - weight) + second * weight);
         }
 
         /// <summary>
@@ -2756,11 +2756,11 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         {
             // The two weights, 3(1-t)^2 - 2(1-t)^3 and 3t^2 - 2t^3, always sum to 1. At t = 0.5
             // each weight is 0.5.
-            double first = 3 * Math.Pow(1 - unit, 2) - 2 * Math.Pow(1 - unit, 3);
-            double second1 = 3 * Math.Pow(unit, 2) - 2 * Math.Pow(unit, 3);
+            double firstWeight = 3 * Math.Pow(1 - unit, 2) - 2 * Math.Pow(1 - unit, 3);
+            double secondWeight = 3 * Math.Pow(unit, 2) - 2 * Math.Pow(unit, 3);
             // The slope is zero at unit 0 and unit 1, so the result eases in and out of both
             // endpoints.
-            return (value * first) + (second * second1);
+            return (value * firstWeight) + (second * secondWeight);
         }
 
         /// <summary>
@@ -2773,9 +2773,9 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         public static float CubicInterpolation(this float value, float second, float unit)
         {
             // Same weights as the double overload. The powers are taken in double and narrowed.
-            float first = 3 * (float)Math.Pow(1 - unit, 2) - 2 * (float)Math.Pow(1 - unit, 3);
-            float second1 = 3 * (float)Math.Pow(unit, 2) - 2 * (float)Math.Pow(unit, 3);
-            return (value * first) + (second * second1);
+            float firstWeight = 3 * (float)Math.Pow(1 - unit, 2) - 2 * (float)Math.Pow(1 - unit, 3);
+            float secondWeight = 3 * (float)Math.Pow(unit, 2) - 2 * (float)Math.Pow(unit, 3);
+            return (value * firstWeight) + (second * secondWeight);
         }
         #endregion
 
