@@ -24,7 +24,7 @@ namespace Lanvitec.Core
         /// <summary>
         /// Represents the mathematical constant Pi.
         /// </summary>
-        public const double PI = 3.1415926535897931;
+        public const double PI = Math.PI;
         /// <summary>
         /// Represents the mathematical constant Pi squared.
         /// </summary>

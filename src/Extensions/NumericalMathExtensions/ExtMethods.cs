@@ -2641,7 +2641,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
             // Uses the same fixed threshold as the two-argument ApproxEquals, but with a strict
             // comparison. A difference exactly at the threshold is approx-equal there but is not
             // snapped here.
-            if (8.881784197001252e-16 > Math.Abs(value - destValue))
+            if (Constants.EpsilonD > Math.Abs(value - destValue))
                 return destValue;
 
             return value;
@@ -2804,7 +2804,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         public static bool ApproxEquals(this double value, double targetValue)
         {
             // Inclusive at the fixed threshold, unlike the strict test in Clamp.
-            return Math.Abs(value - targetValue) <= 8.881784197001252e-16;
+            return Math.Abs(value - targetValue) <= Constants.EpsilonD;
         }
 
         /// <summary>
