@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Runtime.InteropServices;
 
 using Lanvitec.Core.Localization;
@@ -26,16 +25,16 @@ namespace Lanvitec.Core.Localization
         ///   Gets a resource string from the SR class.
         ///   The overload takes an additional parameter which is a list of substitution args.
         /// </summary>
-        public static string GetString(string name, params object[] args) { return SR.GetString((CultureInfo)null, name, args); }
+        public static string GetString(string name, params object[] args) { return SR.GetString(null, name, args); }
 
         /// <summary>
         ///   Gets a resource string from the SR class.
         /// </summary>
-        public static string GetString(string name) { return SR.GetString((CultureInfo)null, name); }
+        public static string GetString(string name) { return SR.GetString(null, name); }
 
         /// <summary>
         ///   Gets an object from the SR class.
         /// </summary>
-        public static object GetObject(string name) { return SR.GetObject((CultureInfo)null, name); }
+        public static object GetObject(string name) { return SR.GetObject(null, name); }
     }
 }

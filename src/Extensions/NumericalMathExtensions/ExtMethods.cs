@@ -1869,7 +1869,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         public static double Mean(this sbyte[] array)
         {
             // Both operands are double, so [1, 2] gives 1.5. An empty array gives NaN.
-            return (double)array.Sum() / (double)array.Length;
+            return (double)array.Sum() / array.Length;
         }
 
         /// <summary>
@@ -1880,7 +1880,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
         public static double Mean(this byte[] array)
         {
             // Both operands are double. An empty array gives NaN.
-            return (double)array.Sum() / (double)array.Length;
+            return (double)array.Sum() / array.Length;
         }
         #endregion
 
@@ -2885,7 +2885,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (float)array[i];
+                aver += array[i];
             }
 
             // An empty array gives NaN.
@@ -2903,7 +2903,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -2920,7 +2920,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (float)array[i];
+                aver += array[i];
             }
 
             // Each long is narrowed to float before adding, so large longs lose precision. An
@@ -2939,7 +2939,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -2993,7 +2993,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (float)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3010,7 +3010,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3045,7 +3045,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3062,7 +3062,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (float)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3079,7 +3079,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3096,7 +3096,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (float)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
@@ -3113,7 +3113,7 @@ namespace Lanvitec.Core.Extensions.NumericalMathExtensions
 
             for (int i = 0; i < array.Length; i++)
             {
-                aver += (double)array[i];
+                aver += array[i];
             }
 
             return aver / array.Length;
