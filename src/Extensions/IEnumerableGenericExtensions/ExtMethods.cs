@@ -36,7 +36,7 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
         /// <param name="action">
         /// The <see cref="Action{T}"/> to execute for each item in the <paramref name="source">enumeration</paramref>.
         /// </param>
-        /// <exception cref="InvalidArgumentException">
+        /// <exception cref="ArgumentNullException">
         /// Thrown if <paramref name="source">reference</paramref> or <paramref name="action" /> is null.
         /// </exception>
         public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
@@ -63,7 +63,7 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
         /// The <see cref="Action{T}"/> to execute for each item in the <paramref name="source">enumeration</paramref> as well as
         /// the index of that item in the enumeration.
         /// </param>
-        /// <exception cref="InvalidArgumentException">
+        /// <exception cref="ArgumentNullException">
         /// Thrown if <paramref name="source">reference</paramref> or <paramref name="action" /> is null.
         /// </exception>
         public static void ForEach<T>(this IEnumerable<T> source, Action<T, int> action)
@@ -102,7 +102,7 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
             enumeration.ThrowIfNull("enumeration");
             // Take caps the walk at count items, so a long source is not read in full; a count of
             // zero or less gives true only for zero.
-            return enumeration.Take(count).Select(t => t).Count() == count;
+            return enumeration.Take(count).Count() == count;
         }
 
         public static bool AtLeast<T>(this IEnumerable<T> source, int number, Func<T, bool> condition)
@@ -408,7 +408,7 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
         /// <returns>
         /// A <see cref="DataSet"/> with the given enumeration of items in it.
         /// </returns>
-        /// <exception cref="InvalidArgumentException">
+        /// <exception cref="ArgumentException">
         /// Thrown when <paramref name="items"/> or <paramref name="tableName"/> is null or invalid.
         /// </exception>
         public static DataSet ToDataSet<T>(this IEnumerable<T> items, string tableName)
@@ -469,7 +469,7 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
         /// <returns>
         /// A <see cref="ReadOnlyCollection{T}"/> of the items found in the given <paramref name="value">enumeration</paramref>.
         /// </returns>
-        /// <exception cref="InvalidArgumentException">
+        /// <exception cref="ArgumentNullException">
         /// Thrown when <paramref name="value"/> is null.
         /// </exception>
         public static ReadOnlyCollection<T> AsReadOnly<T>(this IEnumerable<T> value)
